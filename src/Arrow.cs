@@ -36,19 +36,19 @@ public class Arrow : MonoBehaviour
                 Dude = hit.collider.gameObject.GetComponent<Dude>();
                 // Passes through a Dude at full step distance instead of stopping at the hit
                 // point.
-                transform.position = (Vector3)(arrow + dir * Speed * deltaTime);
+                transform.position = arrow + dir * Speed * deltaTime;
             }
             else
             {
                 CollideWithGround = true;
                 // Snaps to the contact point so the arrow stops at the ground surface.
-                transform.position = (Vector3)hit.point;
+                transform.position = hit.point;
             }
             dustParticle.SetActive(true);
         }
         else
         {
-            transform.position = (Vector3)(arrow + dir * Speed * deltaTime);
+            transform.position = arrow + dir * Speed * deltaTime;
         }
     }
 
