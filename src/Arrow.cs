@@ -25,9 +25,9 @@ public class Arrow : MonoBehaviour
     public void Step(float deltaTime)
     {
         lifeTime -= deltaTime;
-        var arrow = (Vector2)transform.position;
+        var position = (Vector2)transform.position;
         // Ray length equals this step's travel, e.g. 30 * 0.02 = 0.6 units.
-        var hit = Physics2D.Raycast(arrow, dir, Speed * deltaTime, mask);
+        var hit = Physics2D.Raycast(position, dir, Speed * deltaTime, mask);
         if (hit.collider != null)
         {
             if (hit.collider.gameObject.layer == LayerMask.NameToLayer("Dude"))
@@ -36,7 +36,7 @@ public class Arrow : MonoBehaviour
                 Dude = hit.collider.gameObject.GetComponent<Dude>();
                 // Passes through a Dude at full step distance instead of stopping at the hit
                 // point.
-                transform.position = arrow + dir * Speed * deltaTime;
+                transform.position = position + dir * Speed * deltaTime;
             }
             else
             {
@@ -48,7 +48,7 @@ public class Arrow : MonoBehaviour
         }
         else
         {
-            transform.position = arrow + dir * Speed * deltaTime;
+            transform.position = position + dir * Speed * deltaTime;
         }
     }
 
